@@ -1,0 +1,10 @@
+using AutoMapper;
+
+namespace Ixtetor.Galralin.Reporting;
+
+public class GalralinReportingApplicationAutoMapperProfile : Profile
+{
+    public GalralinReportingApplicationAutoMapperProfile()
+    {
+    }
+}
