@@ -1,0 +1,5 @@
+namespace Ixtetor.Galralin.Reporting;
+
+public class GalralinReportingApplicationContractsModule : GalralinModule
+{
+}

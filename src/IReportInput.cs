@@ -1,0 +1,6 @@
+namespace Ixtetor.Galralin.Reporting;
+
+public interface IReportInput
+{
+    string Name { get; }
+}

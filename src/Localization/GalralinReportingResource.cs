@@ -1,0 +1,5 @@
+namespace Ixtetor.Galralin.Reporting.Localization;
+
+public class GalralinReportingResource
+{
+}

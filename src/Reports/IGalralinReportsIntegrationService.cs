@@ -1,0 +1,6 @@
+namespace Ixtetor.Galralin.Reporting.Reports;
+
+public interface IGalralinReportsIntegrationService : IApplicationService
+{
+    Task<List<GalralinReportGroup>> GetGroupsAsync(bool includeEmpty = false);
+}

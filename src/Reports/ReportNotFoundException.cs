@@ -1,0 +1,5 @@
+namespace Ixtetor.Galralin.Reporting.Reports;
+
+public class ReportNotFoundException(string name) : Exception($"Report '{name}' was not found.")
+{
+}

@@ -1,0 +1,6 @@
+namespace Ixtetor.Galralin.Reporting.Samples;
+
+public class SampleDto
+{
+    public int Value { get; set; }
+}

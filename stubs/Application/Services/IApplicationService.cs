@@ -1,0 +1,6 @@
+// Galralin stand-in.
+namespace Ixtetor.Galralin.Application.Services;
+
+public interface IApplicationService
+{
+}

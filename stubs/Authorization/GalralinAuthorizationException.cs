@@ -1,0 +1,14 @@
+// Galralin stand-in.
+namespace Ixtetor.Galralin.Authorization;
+
+public class GalralinAuthorizationException(string? message, string? code, Exception? innerException)
+    : Exception(message, innerException)
+{
+    public string? Code { get; } = code;
+
+    public GalralinAuthorizationException WithData(string name, object value)
+    {
+        Data[name] = value;
+        return this;
+    }
+}

@@ -1,0 +1,6 @@
+// Galralin stand-in.
+namespace Ixtetor.Galralin.AutoMapper;
+
+public class GalralinAutoMapperModule : GalralinModule
+{
+}

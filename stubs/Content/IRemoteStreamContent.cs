@@ -1,0 +1,7 @@
+// Galralin stand-in.
+namespace Ixtetor.Galralin.Content;
+
+public interface IRemoteStreamContent
+{
+    Stream GetStream();
+}

@@ -1,0 +1,4 @@
+// Galralin stand-in.
+namespace Ixtetor.Galralin.Modularity;
+
+public record ServiceConfigurationContext(IServiceCollection Services);
