@@ -30,9 +30,9 @@ public static class ApplicationServiceCollectionExtensions
             return;
         }
 
-        foreach (var dependsOn in moduleType.GetCustomAttributes<DependsOnAttribute>())
+        foreach (var dependedType in moduleType.GetCustomAttributes<DependsOnAttribute>().SelectMany(dependsOn => dependsOn.DependedTypes))
         {
-            dependsOn.DependedTypes.ToList().ForEach(type => LoadModule(type, context, moduleTypes));
+            LoadModule(dependedType, context, moduleTypes);
         }
 
         var module = (GalralinModule)Activator.CreateInstance(moduleType)!;
