@@ -8,7 +8,7 @@ public class ExampleModule : GalralinModule
         Configure<GalralinReportingOptions>(options =>
         {
             options.Groups["Archive"] = [];
-            options.Permissions[typeof(ExampleReportProvider).FullName!] = ["Reports.Run"];
+            options.Permissions[Reports.GalralinReportProviderHelper.GetName(typeof(ExampleReportProvider))] = ["Reports.Run"];
         });
     }
 }

@@ -1,6 +1,5 @@
 // Galralin stand-in.
 using System.Reflection;
-using AutoMapper;
 
 namespace Ixtetor.Galralin.AutoMapper;
 
@@ -8,12 +7,11 @@ public class GalralinAutoMapperOptions
 {
     internal List<Assembly> Assemblies { get; } = [];
 
+    internal bool Validate { get; private set; }
+
     public void AddMaps<TModule>(bool validate = false)
     {
         Assemblies.Add(typeof(TModule).Assembly);
-        if (validate)
-        {
-            new MapperConfiguration(expression => expression.AddMaps(typeof(TModule).Assembly)).AssertConfigurationIsValid();
-        }
+        Validate |= validate;
     }
 }

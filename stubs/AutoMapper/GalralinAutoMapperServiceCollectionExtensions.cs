@@ -8,7 +8,16 @@ public static class GalralinAutoMapperServiceCollectionExtensions
 {
     public static IServiceCollection AddAutoMapperObjectMapper<TContext>(this IServiceCollection services)
     {
-        return services.AddSingleton<IMapper>(provider => new Mapper(new MapperConfiguration(
-            expression => expression.AddMaps(provider.GetRequiredService<IOptions<GalralinAutoMapperOptions>>().Value.Assemblies))));
+        return services.AddSingleton(provider =>
+        {
+            var options = provider.GetRequiredService<IOptions<GalralinAutoMapperOptions>>().Value;
+            var configuration = new MapperConfiguration(expression => expression.AddMaps(options.Assemblies));
+            if (options.Validate)
+            {
+                configuration.AssertConfigurationIsValid();
+            }
+
+            return configuration.CreateMapper();
+        });
     }
 }
