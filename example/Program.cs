@@ -1,4 +1,3 @@
-// The example host of the reporting module.
 using Ixtetor.Galralin.Reporting;
 using Ixtetor.Galralin.Reporting.Example;
 using Ixtetor.Galralin.Reporting.Reports;
@@ -14,7 +13,7 @@ var services = new ServiceCollection()
     .AddApplication<ExampleModule>()
     .Configure<GalralinReportingOptions>(options => options.Groups["Files"] = names)
     .BuildServiceProvider();
-CurrentUser.Principal = new ClaimsPrincipal(new ClaimsIdentity([new Claim("Permission", "Reports.Run")], "Example"));
+CurrentUser.Principal = new ClaimsPrincipal(new ClaimsIdentity([new Claim("Permission", "Reports.Manage"), new Claim("Permission", "Reports.Run")], "Example"));
 
 var reports = services.GetRequiredService<IGalralinReportsAppService>();
 for (var i = 0; i < args.Length; i++)

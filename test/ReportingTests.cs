@@ -17,7 +17,7 @@ public class ReportingTests
 
     private Task SignInAndStoreAsync(string name, params byte[] content)
     {
-        CurrentUser.Principal = new ClaimsPrincipal(new ClaimsIdentity("Test"));
+        CurrentUser.Principal = new ClaimsPrincipal(new ClaimsIdentity([new Claim("Permission", "Reports.Manage")], "Test"));
         return Reports.CreateOrUpdateAsync(name, new RemoteStreamContent(new MemoryStream(content)));
     }
 
@@ -48,13 +48,12 @@ public class ReportingTests
 
         Assert.Empty(await Reports.GetGroupsAsync());
         Assert.Equal(0, (await Reports.GetReportsAsync(new PagedResultRequestDto())).TotalCount);
-        await Assert.ThrowsAsync<GalralinAuthorizationException>(() => Reports.CreateOrUpdateAsync("a", null!));
         await Assert.ThrowsAsync<GalralinAuthorizationException>(samples.GetAuthorizedAsync);
         Assert.Equal(42, (await samples.GetAsync()).Value);
     }
 
     [Fact]
-    public async Task A_report_provider_needs_one_of_its_permissions()
+    public async Task Providers_and_storing_need_their_permissions()
     {
         await SignInAndStoreAsync("a", 1);
         var provider = services.GetRequiredService<IReportAppService<GetReportInput, ExampleReportResult>>();
@@ -66,6 +65,7 @@ public class ReportingTests
 
         CurrentUser.Principal = new ClaimsPrincipal(new ClaimsIdentity([new Claim("Permission", "Reports.Run")], "Test"));
         var result = await provider.GetAsync(input);
+        await Assert.ThrowsAsync<GalralinAuthorizationException>(() => Reports.CreateOrUpdateAsync("a", null!));
         Assert.Equal(("A", "a", 1), (result.Title, result.Report.Name, result.Content.Length));
     }
 }

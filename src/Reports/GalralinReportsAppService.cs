@@ -103,7 +103,7 @@ public class GalralinReportsAppService : ReportingAppService, IGalralinReportsAp
         };
     }
 
-    [Authorize]
+    [Authorize("Reports.Manage")]
     public virtual async Task CreateOrUpdateAsync(string name, IRemoteStreamContent content)
     {
         var report = await reportManager.FindAsync(name).ConfigureAwait(false);

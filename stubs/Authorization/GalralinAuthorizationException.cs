@@ -2,10 +2,8 @@
 namespace Ixtetor.Galralin.Authorization;
 
 public class GalralinAuthorizationException(string? message, string? code, Exception? innerException)
-    : Exception(message, innerException)
+    : Exception(message ?? code, innerException)
 {
-    public string? Code { get; } = code;
-
     public GalralinAuthorizationException WithData(string name, object value)
     {
         Data[name] = value;

@@ -21,7 +21,7 @@ public class ApplicationServiceProxy : DispatchProxy
     {
         var map = target.GetType().GetInterfaceMap(targetMethod!.DeclaringType!);
         var method = map.TargetMethods[Array.IndexOf(map.InterfaceMethods, targetMethod)];
-        if ((method.IsDefined(typeof(AuthorizeAttribute)) || target.GetType().IsDefined(typeof(AuthorizeAttribute))) && !new CurrentUser().IsAuthenticated)
+        if (method.GetCustomAttribute<AuthorizeAttribute>() is { } authorize && (!new CurrentUser().IsAuthenticated || authorize.Policy != null && !CurrentUser.Principal.HasClaim("Permission", authorize.Policy)))
         {
             throw new GalralinAuthorizationException(null, null, null);
         }
